@@ -210,6 +210,7 @@ public float lb_y = 0.0f;
     public List<object> Js = null;
     public Dictionary<string, object> JsonData = null;
 	public CultureInfo ci = null;
+	public string Connection_url = "http://google.com";
 
     void Start()
     {
@@ -1650,7 +1651,7 @@ public float lb_y = 0.0f;
 
 	public void check_connection()
 	{
-		string tt = GetHtmlFromUri("http://google.com");
+		string tt = GetHtmlFromUri(Connection_url);
 		if (tt == string.Empty)
 		{
 		#if UNITY_ANDROID
