@@ -724,6 +724,7 @@ public float lb_y = 0.0f;
 		on_answer_cnt = 0;
 		if (Helper2 == 1)
 		{
+			LevelOpenedLetters_for_ai = new List<int>();
 			for (int waked = 0; waked < a_key.Length; waked++)
 			{
 				if (LevelOpenedLetters.Contains("-"+ waked + "-"))

@@ -69,4 +69,15 @@ public class RuleTests
 		Assert.Contains("Finish=1", File.ReadAllText(game.Prefs));
 	}
 
+	[Fact]
+	public void Remove_letters_after_a_restart_with_an_opened_letter_keeps_it_and_takes_89_coins()
+	{
+		Game game = new Game();
+		string before = game.Run("click helper2_btn", "show");
+		string after = game.Run("click helper1_btn", "show");
+		Assert.DoesNotContain("Exception", after);
+		Assert.Equal("52", Text(after, "Coin_cnt_txt"));
+		Assert.Equal(4, ShownLetters(after).Length);
+		Assert.All(Enumerable.Range(0, 5), i => Assert.Equal(Line(before, "Answer_Harf_" + i + "_txt"), Line(after, "Answer_Harf_" + i + "_txt")));
+	}
 }
