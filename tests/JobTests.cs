@@ -125,10 +125,12 @@ public class JobTests
 	public void Video_ad_button_follows_the_cache_and_a_viewed_ad_gives_5_coins()
 	{
 		string[] shows = new Game().Run("send VungleAdAgent onAdCachedEvent", "send VungleAdAgent onFailedToCacheAdEvent nofill", "show",
-			"send VungleAdAgent onAdCachedEvent", "show", "click Vungle_btn", "send VungleAdAgent onAdViewedEvent 30^30^true", "show").Split("volume ");
+			"send VungleAdAgent onAdCachedEvent", "show", "click Vungle_btn", "send VungleAdAgent onAdStartedEvent", "send VungleAdAgent onAdViewedEvent 30^30^true", "send VungleAdAgent onAdEndedEvent", "show").Split("volume ");
 		Assert.Contains(" disabled ", Line(shows[0], "Vungle_btn"));
 		Assert.Contains(" enabled ", Line(shows[1], "Vungle_btn"));
 		Assert.Contains("[VungleAdAgent] PlayAd\n[Java] com.vungle.publisher.VunglePub.playAd()", shows[2]);
+		Assert.Contains("OnAdStarted() Fired.", shows[2]);
+		Assert.Contains("OnAdEnded() Fired.", shows[2]);
 		Assert.Contains("Play sound: sound_new_coin", shows[2]);
 		Assert.Equal("205", Text(shows[2], "Coin_cnt_txt"));
 	}
