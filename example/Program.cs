@@ -60,12 +60,16 @@ while (running && (line = Console.ReadLine()) != null)
 		case "tap":
 			Tap(words.ElementAtOrDefault(1));
 			break;
-		case "send":
+		case "send" when words.Length > 2:
 			Send(words.ElementAtOrDefault(1), words.ElementAtOrDefault(2), words.ElementAtOrDefault(3));
 			break;
 		case "key":
 			KeyCode key;
-			if (!Enum.TryParse(words.ElementAtOrDefault(1), out key)) Console.WriteLine("no such key: " + words.ElementAtOrDefault(1));
+			if (!Enum.TryParse(words.ElementAtOrDefault(1), out key))
+			{
+				Console.WriteLine("no such key: " + words.ElementAtOrDefault(1));
+				break;
+			}
 			Input.keyDownThisFrame = key;
 			foreach (GameObject go in scene) go.SendMessage("Update");
 			Input.keyDownThisFrame = KeyCode.None;
