@@ -1,5 +1,3 @@
-using UnityEngine;
-
 // Vungle reklamlarının tek örneği: VungleAdListener.Awake oluşturur, Main.Vungle reklamı oynatır.
 public class VungleAd {
 
