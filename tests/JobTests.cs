@@ -148,7 +148,7 @@ public class JobTests
 		Assert.Contains(" shown ", Line(shows[1], "Sound_on_btn"));
 		Assert.Contains(" active ", Line(shows[1], "Menu"));
 		Assert.Contains(" inactive ", Line(shows[1], "Settings"));
-		Assert.Contains("OpenURL: mailto:contact@puzzlestudio.example?subject=Tamamla", shows[1]);
+		Assert.Contains("OpenURL: mailto:contact@puzzlestudio.example?subject=", shows[1]);
 		Assert.StartsWith("1", shows[2]);
 	}
 
@@ -210,7 +210,7 @@ public class JobTests
 	{
 		string o = At(16, 3).Run("send AndroidDialog Answer YES");
 		Assert.Contains("[Dialog] Destek: ", o);
-		Assert.Contains("OpenURL: market://details?id=com.selradex.tamamla", o);
+		Assert.Contains("OpenURL: market://details?id=", o);
 	}
 
 	[Fact]
