@@ -1027,6 +1027,7 @@ public float lb_y = 0.0f;
 	#if UNITY_IPHONE
 	VGAds.Instance.SendViewForIos("Panel Main : HELPER4 - Skip_level() " );
 	#endif
+		get_coin();
 		if (Coin_cnt >= 109)
 		{
 			 

@@ -49,6 +49,16 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void Skip_counts_the_coins_of_a_viewed_video_ad()
+	{
+		string o = At(10, 5, 106).Run("send VungleAdAgent onAdViewedEvent 30^30^true", "click Skip_level_btn", "show");
+		Assert.DoesNotContain("tooltip_coin_show", o);
+		Assert.Contains("init_level: Level10 last_level:0", o);
+		Assert.Equal("2", Text(o, "Coin_cnt_txt"));
+		Assert.Equal("11", Text(o, "Level_txt"));
+	}
+
+	[Fact]
 	public void Dialogs_answered_no_change_nothing()
 	{
 		string o = At(2, 3, 150).Run("click Reset2_btn", "send AndroidDialog Answer NO", "click helper3_btn", "send AndroidDialog Answer NO", "show");
