@@ -1340,10 +1340,13 @@ public float lb_y = 0.0f;
 			Helper2 = 0;
 			
 			PlayerPrefs.SetInt("Helper2", Helper2);
+			Finish = 0;
+			PlayerPrefs.SetInt("Finish", Finish);
 			
 			get_coin();
 
 			init_level(0, 0);
+			Skip_level_btn.enabled = false;
 
 	        SA_Singleton<GooglePlayManager>.instance.ResetAllAchievements();
 	        SA_Singleton<GooglePlayManager>.instance.resetLeaderBoard("YOUR_LEADERBOARD_ID");

@@ -59,6 +59,27 @@ public class RuleTests
 	}
 
 	[Fact]
+	public void Skip_is_off_again_after_a_reset()
+	{
+		string o = At(10, 5).Run("click Reset_btn", "send AndroidDialog Answer YES", "click Skip_level_btn", "show");
+		Assert.DoesNotContain("Skip_level()", o);
+		Assert.Contains(" disabled ", Line(o, "Skip_level_btn"));
+		Assert.Equal("200", Text(o, "Coin_cnt_txt"));
+	}
+
+	[Fact]
+	public void A_reset_after_the_finish_resumes_the_saved_question_on_a_restart()
+	{
+		Game game = At(19, 7);
+		string before = game.Run(new[] { "send Controllers Settings_btn" }.Concat(Taps(7)).Concat(new[] { "click Close_Next_btn", "click Reset_btn", "send AndroidDialog Answer YES" })
+			.Concat(Taps(0)).Append("click Close_Next_btn").Append("show").ToArray());
+		Assert.Contains("Finish=0", File.ReadAllText(game.Prefs));
+		string after = game.Run("show");
+		Assert.Equal("2", Text(after, "Level_txt"));
+		Assert.Equal(Text(before, "question_txt"), Text(after, "question_txt"));
+	}
+
+	[Fact]
 	public void Dialogs_answered_no_change_nothing()
 	{
 		string o = At(2, 3, 150).Run("click Reset2_btn", "send AndroidDialog Answer NO", "click helper3_btn", "send AndroidDialog Answer NO", "show");
