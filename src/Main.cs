@@ -1098,8 +1098,8 @@ public float lb_y = 0.0f;
 #endif
 			
 #if UNITY_IPHONE
-			IOSDialog dialog = IOSDialog.Create("Dikkat", 
-				"Bu ipucunu 45 Altına açabilirsin","Evet", "Hayır");
+			IOSDialog dialog = IOSDialog.Create("Destek", 
+				"Oyuna yıldız vererek geliştirilmesinde katkıda bulunmak ister misin?","Evet", "Hayır");
 			
 			dialog.OnComplete += OnDialogRateClose;
 #endif
@@ -1526,6 +1526,8 @@ public float lb_y = 0.0f;
 		
 		
 		PlayerPrefs.SetInt("Level", Level);
+		//Son soru çözüldü: Next panelinde çıkılırsa yeniden başlarken yeni soru çekilir
+		PlayerPrefs.SetInt("Finish",1);
 		//Seviye submit et
  		SA_Singleton<GooglePlayManager>.instance.submitScoreById("YOUR_LEADERBOARD_ID", Level);
 
@@ -1710,6 +1712,7 @@ public float lb_y = 0.0f;
 		}
 		usedNumbers = usedNumbers + "-"+ret.ToString()+"-";
 		PlayerPrefs.SetString("usedNumbers", usedNumbers);
+		PlayerPrefs.SetInt("Finish",0);
 		return ret;
 	}
 	
@@ -2081,6 +2084,8 @@ public float lb_y = 0.0f;
 	{
 		string html = string.Empty;
 		HttpWebRequest req = (HttpWebRequest)WebRequest.Create(resource);
+		//Her seviye başında ana iş parçacığında çalışır: yavaş ağda oyunu dondurmasın
+		req.Timeout = req.ReadWriteTimeout = 3000;
 		try
 		{
 			using (HttpWebResponse resp = (HttpWebResponse)req.GetResponse())

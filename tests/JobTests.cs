@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -36,6 +38,12 @@ public class JobTests
 			Assert.Equal(Line(before, name), Line(after, name));
 		Assert.Equal(4, ShownLetters(after).Length);
 		Assert.EndsWith("volume 0", after.TrimEnd());
+		// Quit on the next panel: the solved question is not shown again.
+		Game solved = At(3, 5);
+		solved.Run(Taps(5));
+		string next = solved.Run("show");
+		Assert.Equal("5", Text(next, "Level_txt"));
+		Assert.NotEqual("Bahçedeki :) ağacı bu yıl çok meyve verdi.", Text(next, "question_txt"));
 	}
 
 	[Fact]
@@ -203,6 +211,28 @@ public class JobTests
 		Assert.Contains(" inactive ", Line(on, "NoConnection"));
 		Assert.Contains("check_connection() NO", off);
 		Assert.Contains(" active ", Line(off, "NoConnection"));
+		// A server that never answers, and one that stops after the headers: the check gives up within seconds.
+		TcpListener silent = new TcpListener(IPAddress.Loopback, 0);
+		silent.Start();
+		TcpListener headers = new TcpListener(IPAddress.Loopback, 0);
+		headers.Start();
+		List<TcpClient> open = new List<TcpClient>();
+		Task.Run(() =>
+		{
+			while (true)
+			{
+				open.Add(headers.AcceptTcpClient());
+				open.Last().GetStream().Read(new byte[4096]);
+				open.Last().GetStream().Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nConnection: close\r\n\r\n"));
+			}
+		});
+		foreach (TcpListener stalled in new[] { silent, headers })
+		{
+			Stopwatch clock = Stopwatch.StartNew();
+			string slow = new Game { Url = "http://127.0.0.1:" + ((IPEndPoint)stalled.LocalEndpoint).Port + "/" }.Run();
+			Assert.InRange(clock.Elapsed.TotalSeconds, 0, 30);
+			Assert.Contains("check_connection() NO", slow);
+		}
 	}
 
 	[Fact]
