@@ -35,8 +35,8 @@ public class VungleAdListener : MonoBehaviour
         AudioClip clip2 = (AudioClip)Resources.Load("Sounds/sound_new_coin");
         Sound_new_coin.clip = clip2;
 
-       // Assumes a "Vungle_btn" object with a UIButton exists when this wakes; the cache handlers
-       // below use it without a null check.
+       // Assumes a "Vungle_btn" object with a UIButton exists when this wakes; this object outlives
+       // scene loads, so the cache handlers below look the button up again once it is destroyed.
        Vungle_btn  = GameObject.Find("Vungle_btn").GetComponent<UIButton>();
 
     } // Awake
@@ -71,6 +71,7 @@ public class VungleAdListener : MonoBehaviour
             Debug.Log(GetType().ToString() + " - OnAdCached() Fired.");
          // Setting state as well as enabled keeps the button's look in step with whether it can be
          // pressed.
+         if (Vungle_btn == null) Vungle_btn = GameObject.Find("Vungle_btn").GetComponent<UIButton>();
          Vungle_btn.enabled=true;
 		 Vungle_btn.state=UIButtonColor.State.Normal;
     }
@@ -80,6 +81,7 @@ public class VungleAdListener : MonoBehaviour
         if (debug)
             Debug.Log(GetType().ToString() + " - OnFailedToCacheAd() Fired. Error: " + err);
 
+         if (Vungle_btn == null) Vungle_btn = GameObject.Find("Vungle_btn").GetComponent<UIButton>();
          Vungle_btn.enabled=false; 
         Vungle_btn.state=UIButtonColor.State.Disabled;
        
