@@ -222,7 +222,6 @@ public class JobTests
 			while (true)
 			{
 				open.Add(headers.AcceptTcpClient());
-				open.Last().GetStream().Read(new byte[4096]);
 				open.Last().GetStream().Write(Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nConnection: close\r\n\r\n"));
 			}
 		});
