@@ -738,13 +738,6 @@ public float lb_y = 0.0f;
 			LevelOpenedLetters_for_ai.Add (666);
 			}
 			
-			string s = string.Empty;
-			for (int pr = 0; pr < LevelOpenedLetters_for_ai.Count; pr++)
-			{
-				s += LevelOpenedLetters_for_ai[pr] + ",";
-				
-			}
-				 
 			for(int ly=0 ; ly<otherAddingValue ; ly++)
 			{
 				for (int as_i=0; as_i<shuffle_arr.Length ; as_i++)
@@ -772,7 +765,7 @@ public float lb_y = 0.0f;
 		{
 			if (auto_selected_arr[i]==0){
 				
-				controlArr[i] = string.Empty;;
+				controlArr[i] = string.Empty;
 
 				UILabel Label_obj = GameObject.Find(lName_arr[i]).GetComponent<UILabel>();
 				Label_obj.text = string.Empty;
@@ -852,16 +845,6 @@ public float lb_y = 0.0f;
 	
 	public void clear_answer_btn()
 	{
-		string Answerlar = string.Empty;
-		string selected_str = string.Empty;
-        for (int  kc=0; kc< a_key.Length; kc++){
-          Answerlar += a_key[kc].ToString();
-        }
-		
-        for (int  jc=0; jc< auto_selected_arr.Length; jc++){
-          selected_str += auto_selected_arr[jc].ToString();
-        }
-		
 		print_map();
 		for (int i = 0; i < a_key.Length; i++)
 		{
@@ -1954,13 +1937,6 @@ public float lb_y = 0.0f;
 			LevelOpenedLetters_for_ai.Add (666);
 			}
 			
-			string s = string.Empty;
-			for (int pr = 0; pr < LevelOpenedLetters_for_ai.Count; pr++)
-			{
-				s += LevelOpenedLetters_for_ai[pr] + ",";
-				
-			}
-				 
 			for(int ly=0 ; ly<otherAddingValue ; ly++)
 			{
 				for (int as_i=0; as_i<shuffle_arr.Length ; as_i++)
