@@ -725,20 +725,20 @@ public float lb_y = 0.0f;
 		if (Helper2 == 1)
 		{
 			LevelOpenedLetters_for_ai = new List<int>();
-			for (int waked = 0; waked < a_key.Length; waked++)
+			for (int i = 0; i < a_key.Length; i++)
 			{
-				if (LevelOpenedLetters.Contains("-"+ waked + "-"))
+				if (LevelOpenedLetters.Contains("-"+ i + "-"))
 				{
-					LevelOpenedLetters_for_ai.Add(waked);
+					LevelOpenedLetters_for_ai.Add(i);
 				}
 			}
-			int otherAddingValue = LevelOpenedLetters_for_ai.Count;
-			for(int j=0 ; j<a_key.Length-otherAddingValue ; j++)
+			int opened_cnt = LevelOpenedLetters_for_ai.Count;
+			for(int j=0 ; j<a_key.Length-opened_cnt ; j++)
 			{
 			LevelOpenedLetters_for_ai.Add (666);
 			}
 			
-			for(int ly=0 ; ly<otherAddingValue ; ly++)
+			for(int ly=0 ; ly<opened_cnt ; ly++)
 			{
 				for (int as_i=0; as_i<shuffle_arr.Length ; as_i++)
 				{
@@ -1641,8 +1641,8 @@ public float lb_y = 0.0f;
 
 	public void check_connection()
 	{
-		string tt = GetHtmlFromUri(Connection_url);
-		if (tt == string.Empty)
+		string html = GetHtmlFromUri(Connection_url);
+		if (html == string.Empty)
 		{
 		#if UNITY_ANDROID
 #if UNITY_EDITOR
@@ -1659,7 +1659,7 @@ public float lb_y = 0.0f;
 		}
 		else
 		{
-			if (tt.Contains("schema.org/WebPage")) {
+			if (html.Contains("schema.org/WebPage")) {
 				#if UNITY_ANDROID
 #if UNITY_EDITOR
 	 
@@ -1923,21 +1923,21 @@ public float lb_y = 0.0f;
 		if (Helper2 == 1)
 		{
 			 
-					for (int waked = 0; waked < a_key.Length; waked++)
+					for (int i = 0; i < a_key.Length; i++)
 			{
-				if (LevelOpenedLetters.Contains("-"+ waked + "-"))
+				if (LevelOpenedLetters.Contains("-"+ i + "-"))
 				{
 
-					LevelOpenedLetters_for_ai.Add(waked);
+					LevelOpenedLetters_for_ai.Add(i);
 				}
 			}
-			int otherAddingValue = LevelOpenedLetters_for_ai.Count;
-			for(int j=0 ; j<a_key.Length-otherAddingValue ; j++)
+			int opened_cnt = LevelOpenedLetters_for_ai.Count;
+			for(int j=0 ; j<a_key.Length-opened_cnt ; j++)
 			{
 			LevelOpenedLetters_for_ai.Add (666);
 			}
 			
-			for(int ly=0 ; ly<otherAddingValue ; ly++)
+			for(int ly=0 ; ly<opened_cnt ; ly++)
 			{
 				for (int as_i=0; as_i<shuffle_arr.Length ; as_i++)
 				{
@@ -1964,22 +1964,22 @@ public float lb_y = 0.0f;
 	
 	public string shuffle_string(string s)
 	{	
-		ArrayList story = new ArrayList() ;
-		ArrayList excenture  = new ArrayList() ;
+		ArrayList letters = new ArrayList() ;
+		ArrayList shuffled  = new ArrayList() ;
 		for(int i=0;i<s.Length;i++)
 		{
-			story.Add(s[i]);
+			letters.Add(s[i]);
 		}
 		string sh_str = string.Empty;
-		while (excenture.Count <12)
+		while (shuffled.Count <12)
 		{
-			rnd = UnityEngine.Random.Range(0,story.Count);
-			excenture.Add(story[rnd]);
-			story.RemoveAt(rnd);
+			rnd = UnityEngine.Random.Range(0,letters.Count);
+			shuffled.Add(letters[rnd]);
+			letters.RemoveAt(rnd);
 		}
-		for (int i = 0; i < excenture.Count; i++)
+		for (int i = 0; i < shuffled.Count; i++)
 		{
-			sh_str += excenture[i];
+			sh_str += shuffled[i];
 		}
 		return sh_str;
 
@@ -2052,7 +2052,7 @@ public float lb_y = 0.0f;
 	}
 	
 	/// <summary>
-	/// Geets the html from URI.
+	/// Gets the html from URI.
 	/// </summary>
 	/// <returns>The html from URI.</returns>
 	/// <param name="resource">Resource.</param>
