@@ -1054,9 +1054,9 @@ public float lb_y = 0.0f;
 			
 			PlayerPrefs.SetInt("Hint_paid", Hint_paid);
 
-			string lh_substr = usedNumbers.Substring(0, usedNumbers.Length - 1);
-			int sdiff = lh_substr.LastIndexOf("-");
-			usedNumbers = usedNumbers.Substring(0, sdiff + 1);
+			string sSubUsedNumbers = usedNumbers.Substring(0, usedNumbers.Length - 1);
+			int s_diff = sSubUsedNumbers.LastIndexOf("-");
+			usedNumbers = usedNumbers.Substring(0, s_diff + 1);
 			PlayerPrefs.SetString("usedNumbers", usedNumbers);
 			init_level(Level, 0);
 			
@@ -1179,10 +1179,10 @@ public float lb_y = 0.0f;
 			GameObject.Find(aName_arr[i]).GetComponent<UIButton>().enabled = false;
 		}
 		
-		float syx = -(((n - 1) * 65)/2);
+		float holder_x = -(((n - 1) * 65)/2);
 	
 		GameObject Answer_holder = GameObject.Find("Answer_holder");
-		Answer_holder.transform.localPosition = new Vector3(syx, (lb_y + 110.0f), 0.0f);
+		Answer_holder.transform.localPosition = new Vector3(holder_x, (lb_y + 110.0f), 0.0f);
 	
 	}
 	
